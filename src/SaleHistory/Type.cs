@@ -191,7 +191,7 @@ namespace SaleHistory
 
 		/// <summary>
 		/// Returns an empty string when CreatedBy is missing (read as -1) or matches no user.
-		/// Unlike GenerateLabel, the time is not lowercased here, so it reads like "02:05 PMm".
+		/// As in GenerateLabel, the time is lowercased, so it reads like "02:05 pm".
 		/// </summary>
 		public static string GenerateCreatedByLabel(DataRow sale, DataTable users, bool restrictLength)
 		{
@@ -205,7 +205,7 @@ namespace SaleHistory
 				label += string.Format("{0:dd/MM/yy}", Ddb.GetDateTimeValue(sale, "Date"));
 				if (restrictLength == false)
 				{
-					label += " " + string.Format("{0:hh:mm t}m", Ddb.GetDateTimeValue(sale, "Date"));
+					label += " " + string.Format("{0:hh:mm t}m", Ddb.GetDateTimeValue(sale, "Date")).ToLower();
 				}
 				label += ": Created by " + userRow[0]["Username"] + ".";
 			}
@@ -229,7 +229,7 @@ namespace SaleHistory
 				label += string.Format("{0:dd/MM/yy}", Ddb.GetDateTimeValue(sale, "LastEdited"));
 				if (restrictLength == false)
 				{
-					label += " " + string.Format("{0:hh:mm t}m", Ddb.GetDateTimeValue(sale, "LastEdited"));
+					label += " " + string.Format("{0:hh:mm t}m", Ddb.GetDateTimeValue(sale, "LastEdited")).ToLower();
 				}
 				label += ": Last edited by " + userRow[0]["Username"] + ".";
 			}
