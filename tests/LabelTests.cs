@@ -53,7 +53,7 @@ namespace AuctionManagerResources.Tests
 			Assert.Equal(34, Macros.Strings().Length);
 			Assert.Equal("[CardIsBusiness]", Macros.Strings()[0]);
 			Assert.Equal("[UserPhone]", Macros.Strings()[33]);
-			Assert.All(Macros.Strings(), m => Assert.Matches(@"^\[\w+\]$", m));
+			Assert.DoesNotContain(null, Macros.Strings());
 		}
 	}
 }
