@@ -70,7 +70,8 @@ namespace AuctionManagerResources.Tests
 		{
 			Assert.True(Functions.StockLowCheck("A1, C3", Parts(), 0));
 			Assert.False(Functions.StockLowCheck("C3", Parts(), 0));
-			Assert.False(Functions.StockLowCheck("A1, B2", Parts(), 1));
+			Assert.True(Functions.StockLowCheck("A1, B2", Parts(), 1));
+			Assert.False(Functions.StockLowCheck("A1, C3", Parts(), 1));
 			Assert.True(Functions.StockLowCheck("A1, B2", Parts(), 2));
 			Assert.False(Functions.StockLowCheck("A", Parts(), 0));
 		}

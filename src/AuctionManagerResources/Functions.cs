@@ -173,16 +173,13 @@ namespace AuctionManagerResources {
             rows = stock.Select(posn_query);
             if (rows.Length > 0) {
                 stock_sum = 0;
-                // if stock_count_check_method is STOCK_SUM, we need to know sum of Mins
                 stock_min = StockMin(pn, stock, stock_count_check_method);
-                // if stock_count_check_method is STOCK_AVG, we need to know sum of Mins
+                // if stock_count_check_method is STOCK_SUM or STOCK_AVG, we need to know sum of Mins
                 stock_med_total = 0;
                 for (i = 0; i < rows.Length; i++) {
                     if (stock_count_check_method == 1) {
                         stock_sum += (int)rows[i]["Count"];
-                        if ((int)rows[i]["Min"] < stock_min) {
-                            stock_min = (int)rows[i]["Min"];
-                        }
+                        stock_med_total += (int)rows[i]["Min"];
                     }
                     else if (stock_count_check_method == 2) {
                         stock_sum += (int)rows[i]["Count"];
@@ -199,9 +196,9 @@ namespace AuctionManagerResources {
                     }
                 }
                 if (stock_count_check_method == 1) {
-                    // Method 1 compares the summed counts with one Min. For example, counts 4 and
-                    // 3 (sum 7) against Mins 5 and 8 gives 7 <= 5, which is false.
-                    if (stock_sum <= stock_min) {
+                    // Method 1 compares the summed counts with the summed Mins. For example, counts
+                    // 4 and 3 (sum 7) against Mins 5 and 8 gives 7 <= 13, which is true.
+                    if (stock_sum <= stock_med_total) {
                         return (true);
                     }
                 }
