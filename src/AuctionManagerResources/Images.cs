@@ -9,98 +9,98 @@ namespace AuctionManagerResources {
 	/// Loads all the images at once so they can be shared among all the forms.
 	/// </summary>
 	public class Images {
-		new public Image image_splash_screen;
+		public Image image_splash_screen;
 
-		new public Image image_tick;
-		new public Image image_cross;
-		new public Image image_question;
-		new public Image image_flag_red;
-		new public Image image_flag_grey;
-		new public Image image_wholesale;
-		new public Image image_wholesale_grey;
-		new public Image image_box_grey;
-		new public Image image_flag_with_box;
-		new public Image image_blank;
-		new public Image image_singlephoto;
-		new public Image image_multiplephotos;
-		new public Image image_nophotos;
-		new public Image image_globeoff;
-		new public Image image_globeon;
-		new public Image image_forward;
-		new public Image image_backward;
+		public Image image_tick;
+		public Image image_cross;
+		public Image image_question;
+		public Image image_flag_red;
+		public Image image_flag_grey;
+		public Image image_wholesale;
+		public Image image_wholesale_grey;
+		public Image image_box_grey;
+		public Image image_flag_with_box;
+		public Image image_blank;
+		public Image image_singlephoto;
+		public Image image_multiplephotos;
+		public Image image_nophotos;
+		public Image image_globeoff;
+		public Image image_globeon;
+		public Image image_forward;
+		public Image image_backward;
 
-		new public Image image_page_dashboard;
-		new public Image image_page_sales;
-		new public Image image_page_cards;
-		new public Image image_page_emails;
-		new public Image image_page_auctions;
-		new public Image image_page_stock;
-		new public Image image_page_trademe;
-		new public Image image_page_webshop;
-		new public Image image_page_suppliers;
-		new public Image image_page_browser;
-		new public Image image_page_reports;
-		new public Image image_prev_page;
+		public Image image_page_dashboard;
+		public Image image_page_sales;
+		public Image image_page_cards;
+		public Image image_page_emails;
+		public Image image_page_auctions;
+		public Image image_page_stock;
+		public Image image_page_trademe;
+		public Image image_page_webshop;
+		public Image image_page_suppliers;
+		public Image image_page_browser;
+		public Image image_page_reports;
+		public Image image_prev_page;
 
-		new public Image image_goto_sales;
-		new public Image image_goto_cards;
-		new public Image image_goto_emails;
-		new public Image image_goto_auctions;
-		new public Image image_goto_parts;
-		new public Image image_goto_tm;
-		new public Image image_goto_webshop;
-		new public Image image_goto_suppliers;
-		new public Image image_goto_reports;
-		new public Image image_goto_webpage;
+		public Image image_goto_sales;
+		public Image image_goto_cards;
+		public Image image_goto_emails;
+		public Image image_goto_auctions;
+		public Image image_goto_parts;
+		public Image image_goto_tm;
+		public Image image_goto_webshop;
+		public Image image_goto_suppliers;
+		public Image image_goto_reports;
+		public Image image_goto_webpage;
 
-		new public Image image_expand;
-		new public Image image_contract;
-		new public Image image_button_add;
-		new public Image image_button_remove;
-		new public Image image_button_save;
-		new public Image image_button_edit;
-		new public Image image_button_copy;
-		new public Image image_button_card;
-		new public Image image_button_up;
-		new public Image image_button_down;
-		new public Image image_button_left;
-		new public Image image_button_right;
-		new public Image image_button_ok;
-		new public Image image_button_cancel;
-		new public Image image_button_tmhappy;
-		new public Image image_button_tmneutral;
-		new public Image image_button_tmsad;
-		new public Image image_button_email;
-		new public Image image_button_report;
-		new public Image image_button_search;
-		new public Image image_button_settings;
-		new public Image image_button_shipping;
-		new public Image image_button_rural;
-		new public Image image_button_database;
-		new public Image image_button_currency;
-		new public Image image_button_comment;
-		new public Image image_button_automated_emails;
-		new public Image image_button_toexcel;
-		new public Image image_button_tomyob;
-		new public Image image_button_fromtm;
-		new public Image image_button_frommyob;
-		new public Image image_button_columns;
-		new public Image image_button_reply;
+		public Image image_expand;
+		public Image image_contract;
+		public Image image_button_add;
+		public Image image_button_remove;
+		public Image image_button_save;
+		public Image image_button_edit;
+		public Image image_button_copy;
+		public Image image_button_card;
+		public Image image_button_up;
+		public Image image_button_down;
+		public Image image_button_left;
+		public Image image_button_right;
+		public Image image_button_ok;
+		public Image image_button_cancel;
+		public Image image_button_tmhappy;
+		public Image image_button_tmneutral;
+		public Image image_button_tmsad;
+		public Image image_button_email;
+		public Image image_button_report;
+		public Image image_button_search;
+		public Image image_button_settings;
+		public Image image_button_shipping;
+		public Image image_button_rural;
+		public Image image_button_database;
+		public Image image_button_currency;
+		public Image image_button_comment;
+		public Image image_button_automated_emails;
+		public Image image_button_toexcel;
+		public Image image_button_tomyob;
+		public Image image_button_fromtm;
+		public Image image_button_frommyob;
+		public Image image_button_columns;
+		public Image image_button_reply;
 
-		new public Image image_database_load;
-		new public Image image_database_save;
-		new public Image image_database_create;
-		new public Image image_sale_add;
-		new public Image image_sale_remove;
-		new public Image image_card_remove;
-		new public Image image_email_remove;
-		new public Image image_auction_remove;
-		new public Image image_part_remove;
-		new public Image image_supplier_remove;
+		public Image image_database_load;
+		public Image image_database_save;
+		public Image image_database_create;
+		public Image image_sale_add;
+		public Image image_sale_remove;
+		public Image image_card_remove;
+		public Image image_email_remove;
+		public Image image_auction_remove;
+		public Image image_part_remove;
+		public Image image_supplier_remove;
 
-		new public Icon[] icon_processing;
-		new public Icon icon_offline;
-		new public Icon icon_notification;
+		public Icon[] icon_processing;
+		public Icon icon_offline;
+		public Icon icon_notification;
 
 		/// <summary>
 		/// Each call reloads every resource from the assembly, so one instance should be created
@@ -247,20 +247,20 @@ namespace AuctionManagerResources {
 		/// All of these use the three-value FromArgb overload, so every colour is fully opaque.
 		/// They are light tints chosen so black grid text stays readable on them.
 		/// </summary>
-		new public static Color Red = Color.FromArgb(245, 190, 190);
-		new public static Color Green = Color.FromArgb(200, 225, 175);
-		new public static Color GreenDarkBlue = Color.FromArgb(120, 160, 180);
-		new public static Color Blue = Color.FromArgb(180, 190, 230);
-		new public static Color DarkBlue = Color.FromArgb(90, 130, 180);
-		new public static Color LightBlue = Color.FromArgb(170, 205, 255);
-		new public static Color VeryLightBlue = Color.FromArgb(230, 240, 255);
-		new public static Color Yellow = Color.FromArgb(240, 240, 145);
+		public static Color Red = Color.FromArgb(245, 190, 190);
+		public static Color Green = Color.FromArgb(200, 225, 175);
+		public static Color GreenDarkBlue = Color.FromArgb(120, 160, 180);
+		public static Color Blue = Color.FromArgb(180, 190, 230);
+		public static Color DarkBlue = Color.FromArgb(90, 130, 180);
+		public static Color LightBlue = Color.FromArgb(170, 205, 255);
+		public static Color VeryLightBlue = Color.FromArgb(230, 240, 255);
+		public static Color Yellow = Color.FromArgb(240, 240, 145);
 		/// <summary>
 		/// This grey is for alternating row backgrounds in grids, separate from the status colours
 		/// above.
 		/// </summary>
-		new public static Color AlternatingBack = Color.FromArgb(230, 230, 230);
-		new public static Color Brown = Color.FromArgb(180, 147, 109);
+		public static Color AlternatingBack = Color.FromArgb(230, 230, 230);
+		public static Color Brown = Color.FromArgb(180, 147, 109);
 	}
 
 	/// <summary>
