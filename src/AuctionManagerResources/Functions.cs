@@ -85,7 +85,7 @@ namespace AuctionManagerResources {
                     }
                     if (stock_count_check_method == 2) {
                         // The average is truncated toward zero, so counts 3 and 4 give 3.
-                        return (stock_min / (int)drs.Length);
+                        return (stock_min / drs.Length);
                     }
                 }
             }
@@ -100,7 +100,6 @@ namespace AuctionManagerResources {
             string posn_query;
             int i;
             string[] pns;
-            int stock_avg;
 
             drs = null;
             posn_query = null;
@@ -138,8 +137,7 @@ namespace AuctionManagerResources {
                     if (stock_count_check_method == 2) {
                         // This is integer division, so Mins 5 and 6 give 5. drs.Length is at least
                         // 1 here.
-                        stock_avg = stock_min / drs.Length;
-                        return (stock_avg);
+                        return (stock_min / drs.Length);
                     }
                 }
             }
