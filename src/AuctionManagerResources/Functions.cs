@@ -151,7 +151,7 @@ namespace AuctionManagerResources {
             int i;
             int stock_sum;
             int stock_min;
-            int stock_med_total;
+            int stock_min_sum;
             string[] pns;
 
             posn_query = null;
@@ -173,15 +173,15 @@ namespace AuctionManagerResources {
                 stock_sum = 0;
                 stock_min = StockMin(pn, stock, stock_count_check_method);
                 // if stock_count_check_method is STOCK_SUM or STOCK_AVG, we need to know sum of Mins
-                stock_med_total = 0;
+                stock_min_sum = 0;
                 for (i = 0; i < rows.Length; i++) {
                     if (stock_count_check_method == 1) {
                         stock_sum += (int)rows[i]["Count"];
-                        stock_med_total += (int)rows[i]["Min"];
+                        stock_min_sum += (int)rows[i]["Min"];
                     }
                     else if (stock_count_check_method == 2) {
                         stock_sum += (int)rows[i]["Count"];
-                        stock_med_total += (int)rows[i]["Min"];
+                        stock_min_sum += (int)rows[i]["Min"];
                     }
                     // simple stock_count_check_method=STOCK_SIMPLE
                     else {
@@ -196,14 +196,14 @@ namespace AuctionManagerResources {
                 if (stock_count_check_method == 1) {
                     // Method 1 compares the summed counts with the summed Mins. For example, counts
                     // 4 and 3 (sum 7) against Mins 5 and 8 gives 7 <= 13, which is true.
-                    if (stock_sum <= stock_med_total) {
+                    if (stock_sum <= stock_min_sum) {
                         return (true);
                     }
                 }
                 else if (stock_count_check_method == 2) {
                     // Method 2 compares the summed counts with the summed Mins. For example, 7 <=
                     // 13 is true.
-                    if (stock_sum <= stock_med_total) {
+                    if (stock_sum <= stock_min_sum) {
                         return (true);
                     }
                 }
